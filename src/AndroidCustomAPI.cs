@@ -8,6 +8,7 @@ public class AndroidCustomAPI : MonoBehaviour
     {
         // Renames the object to its type name so native code can send messages to it by that name.
         this.gameObject.name = this.GetType().ToString();
+        instance = this;
         DontDestroyOnLoad(this);
     }
     public void OnTestCall(string str)
