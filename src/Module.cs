@@ -27,10 +27,10 @@ class Module
     {
         // The name given here is replaced in Awake by the component's type name, which is the same
         // string, so native callbacks can address this object.
-        GameObject version = new GameObject("AndroidCustomAPI");
-        version.AddComponent<AndroidCustomAPI>();
+        GameObject receiver = new GameObject("AndroidCustomAPI");
+        receiver.AddComponent<AndroidCustomAPI>();
         // Keeps the receiver alive across scene loads so native callbacks still find it.
-        UnityEngine.Object.DontDestroyOnLoad(version);
+        UnityEngine.Object.DontDestroyOnLoad(receiver);
     }
 
     public static void DoOperation(string View)
