@@ -82,8 +82,7 @@ class Module
             "com.bralatra.mael.GameGlobal"))
         {
             // Blocks on a synchronous JNI call and returns the native answer as is.
-            bool ret = actClass.CallStatic<bool>("isHaveReward", tag);
-            return ret;
+            return actClass.CallStatic<bool>("isHaveReward", tag);
         }
     }
 
@@ -102,8 +101,7 @@ class Module
         using (var actClass = new AndroidJavaClass(
             "com.bralatra.mael.business.AdBusiness"))
         {
-            bool ret = actClass.CallStatic<bool>("isVideoReady", wtm);
-            return ret;
+            return actClass.CallStatic<bool>("isVideoReady", wtm);
         }
     }
 }
