@@ -78,11 +78,11 @@ class Module
             return false;
         }
         AndroidJNIHelper.debug = false;
-        using (var actClass = new AndroidJavaClass(
+        using (var gameGlobal = new AndroidJavaClass(
             "com.bralatra.mael.GameGlobal"))
         {
             // Blocks on a synchronous JNI call and returns the native answer as is.
-            return actClass.CallStatic<bool>("isHaveReward", tag);
+            return gameGlobal.CallStatic<bool>("isHaveReward", tag);
         }
     }
 
@@ -98,10 +98,10 @@ class Module
         AndroidJNIHelper.debug = false;
 
         // Unlike isHasReward, this asks the ad business class, not GameGlobal.
-        using (var actClass = new AndroidJavaClass(
+        using (var adBusiness = new AndroidJavaClass(
             "com.bralatra.mael.business.AdBusiness"))
         {
-            return actClass.CallStatic<bool>("isVideoReady", wtm);
+            return adBusiness.CallStatic<bool>("isVideoReady", wtm);
         }
     }
 }
